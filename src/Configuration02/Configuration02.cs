@@ -28,7 +28,7 @@ class Object:
         /// </summary>
         private static string CombinePythonCode(string source1, string source2)
         {
-            var path = string.Format(@"{0}\CombinedPython.py", Environment.GetEnvironmentVariable("TEMP"));
+            var path = Path.Combine(Path.GetTempPath(), "CombinedPython.py");
             var text = new StringBuilder(1024);
             text.Append(source1).AppendLine();
             text.Append(source2).AppendLine();
@@ -41,7 +41,7 @@ class Object:
         {
             // The config file is looked up beside the executing assembly, not in the current
             // working directory.
-            var path = string.Format(@"{0}\{1}", Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), configFileName);
+            var path = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), configFileName);
             ScriptRuntime runtime = Python.CreateRuntime();  // ソースファイル解析準備オブジェクトの取得
 
             //ソールファイルの解析
