@@ -45,8 +45,7 @@ class Object:
             ScriptRuntime runtime = Python.CreateRuntime();  // ソースファイル解析準備オブジェクトの取得
 
             //ソールファイルの解析
-            dynamic ret = runtime.UseFile(CombinePythonCode(ObjectLiteralInPython, File.ReadAllText(path)));
-            return ret;
+            return runtime.UseFile(CombinePythonCode(ObjectLiteralInPython, File.ReadAllText(path)));
         }
     }
 }
